@@ -1046,9 +1046,9 @@ namespace Mirevik
         // method handler pour les events du mes qui doivent être forcés sur la ligne du dispatcher
         void revt(object sender, ProgressReporter.ProgressEventArgs eva)
         {
-            // Oooo was captured on the UI thread at load. Invoke blocks the worker until the
+            // The form's own Invoke runs maj on the UI thread and blocks the worker until the
             // update is done, so the updates are applied in order.
-            Oooo.Invoke(md, new object[] { eva.Kind, eva.title, eva.txt, eva.ProgressValue });
+            Invoke(md, new object[] { eva.Kind, eva.title, eva.txt, eva.ProgressValue });
         }
         #endregion
 
