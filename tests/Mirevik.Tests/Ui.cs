@@ -39,9 +39,24 @@ namespace Mirevik.Tests
             loop = made;
         }
 
-        public static T Run<T>(Func<T> f) { return (T)loop.Invoke(f); }
+        /// <summary>
+        /// Runs f on the UI thread. A call that a dialog left open keeps from returning fails with
+        /// the dialog's text instead of hanging.
+        /// </summary>
+        public static T Run<T>(Func<T> f)
+        {
+            if (!loop.InvokeRequired) return f();
+            IAsyncResult called = loop.BeginInvoke(f);
+            if (!called.AsyncWaitHandle.WaitOne(wait))
+            {
+                Func<string> close = () => string.Join(", ", Application.OpenForms.OfType<MessageDialog>().ToList()
+                    .Select(d => { string text = Get<Label>(d, "Content").Text; d.Close(); return text; }));
+                throw new TimeoutException("the UI thread did not return; dialogs open: " + (string)loop.Invoke(close));
+            }
+            return (T)loop.EndInvoke(called);
+        }
 
-        public static void Run(Action a) { loop.Invoke(a); }
+        public static void Run(Action a) { Run(() => { a(); return 0; }); }
 
         public static object Get(object o, string field)
         {
