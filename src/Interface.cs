@@ -781,7 +781,7 @@ namespace Mirevik
         {
             Process roux = new Process();
             roux.StartInfo.FileName = "explorer.exe";
-            roux.StartInfo.Arguments = folder + path + "\\";
+            roux.StartInfo.Arguments = folder + path;
             roux.Start();
         }
         #region messages
