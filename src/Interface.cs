@@ -1085,6 +1085,8 @@ namespace Mirevik
                     dr.DefaultCellStyle.SelectionBackColor = Color.Gray;
                 }
             }
+            // Mono does not repaint a row when its style changes, and the grid was already painted.
+            dgv.Invalidate();
         }
 
         // sélection d'un dossier
@@ -1965,6 +1967,8 @@ namespace Mirevik
             this.dgv.Size = new System.Drawing.Size(981, 243);
             this.dgv.TabIndex = 5;
             this.dgv.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseClick);
+            // Mono raises only this event, with row -1, for a click on a column header.
+            this.dgv.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseClick);
             // 
             // errlbl
             // 

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,6 +28,9 @@ namespace Mirevik.Tests
                 t.File("L", "equal.txt", "x", old);
                 t.File("R", "equal.txt", "x", old);
                 Interface f = Ui.Open(t.L, t.R);
+                DataGridView dgv = Ui.Run(() => Ui.Get<DataGridView>(f, "dgv"));
+                var painted = new System.Collections.Generic.List<Color>();
+                Ui.Run(() => dgv.Paint += (s, e) => { painted.Clear(); painted.AddRange(dgv.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor)); });
 
                 DataTable rows = Ui.Compare(f);
 
@@ -39,7 +44,10 @@ namespace Mirevik.Tests
                 // mode both: the older or smaller copy is disabled, the newer, bigger or missing enabled
                 Assert.Equal(new[] { "date.txt L", "onlyleft.txt L", "onlyright.txt R", "size.txt R" },
                     rows.AsEnumerable().Where(r => r.Field<bool>("enabled")).Select(r => r.Field<string>("name") + " " + r.Field<string>("fi")).OrderBy(n => n));
-                Assert.Equal(6, Ui.Run(() => Ui.Get<DataGridView>(f, "dgv").Rows.Count));
+                Assert.Equal(6, Ui.Run(() => dgv.Rows.Count));
+                // the grid shows the colours: dates peach, sizes rose, missing white, disabled grey
+                Thread.Sleep(500);
+                Assert.Equal(new[] { Color.PeachPuff, Color.Gray, Color.White, Color.White, Color.MistyRose, Color.Gray }, Ui.Run(() => painted.ToArray()));
                 Ui.Close(f);
             }
         }

@@ -151,7 +151,7 @@ namespace Mirevik.Tests
                 Ui.Compare(f);
                 DataGridView dgv = Ui.Run(() => Ui.Get<DataGridView>(f, "dgv"));
 
-                Ui.Call(f, "dgv_CellMouseClick", dgv, new DataGridViewCellMouseEventArgs(5, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Ui.Call(dgv, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(5, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.True(Ui.Run(() => Ui.Get<PictureBox>(f, "dcpng").Visible));
                 Ui.Run(() => { foreach (DataGridViewRow r in dgv.Rows) r.DefaultCellStyle.BackColor = Color.Empty; });
 
