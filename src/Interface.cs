@@ -1966,7 +1966,9 @@ namespace Mirevik
             this.dgv.ShowRowErrors = false;
             this.dgv.Size = new System.Drawing.Size(981, 243);
             this.dgv.TabIndex = 5;
-            this.dgv.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseClick);
+            // Mono reads the clicked cell again after raising CellMouseClick, so the handler runs once
+            // the click is done: copy and delete remove the clicked row.
+            this.dgv.CellMouseClick += (s, e) => BeginInvoke(new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseClick), s, e);
             // Mono raises only this event, with row -1, for a click on a column header.
             this.dgv.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseClick);
             // 

@@ -15,12 +15,14 @@ namespace Mirevik.Tests
         static readonly DateTime old = new DateTime(2020, 1, 1, 10, 0, 0);
         static readonly DateTime recent = new DateTime(2021, 6, 1, 10, 0, 0);
 
-        /// <summary>Clicks column col of the grid row of file name on side L or R.</summary>
+        /// <summary>Clicks the grid at column col of the row of file name on side L or R (row -1: the header).</summary>
         static void ClickCell(Interface f, int col, string side, string name)
         {
             DataGridView dgv = Ui.Run(() => Ui.Get<DataGridView>(f, "dgv"));
-            int row = Ui.Run(() => dgv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["name"].Value == name && (string)r.Cells["fi"].Value == side).Index);
-            Ui.Call(f, "dgv_CellMouseClick", dgv, new DataGridViewCellMouseEventArgs(col, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            int row = name == null ? -1 : Ui.Run(() => dgv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["name"].Value == name && (string)r.Cells["fi"].Value == side).Index);
+            Rectangle cell = Ui.Run(() => dgv.GetCellDisplayRectangle(col, row, false));
+            Ui.Call(dgv, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+            Ui.Run(() => { });
         }
 
         static Color Colour(Interface f, string side, string name)
@@ -151,7 +153,7 @@ namespace Mirevik.Tests
                 Ui.Compare(f);
                 DataGridView dgv = Ui.Run(() => Ui.Get<DataGridView>(f, "dgv"));
 
-                Ui.Call(dgv, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(5, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                ClickCell(f, 5, null, null);
                 Assert.True(Ui.Run(() => Ui.Get<PictureBox>(f, "dcpng").Visible));
                 Ui.Run(() => { foreach (DataGridViewRow r in dgv.Rows) r.DefaultCellStyle.BackColor = Color.Empty; });
 
