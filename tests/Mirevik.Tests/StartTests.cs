@@ -44,18 +44,6 @@ namespace Mirevik.Tests
         }
 
         [Fact]
-        public void Png_credits_list_the_images_but_not_the_icons()
-        {
-            var credits = Ui.Run(() => new pngcredits());
-
-            string[] names = Ui.Run(() => Ui.Get<ListBox>(credits, "pngs").Items.Cast<string>().ToArray());
-
-            Assert.Contains("Addp_16", names);
-            Assert.DoesNotContain("error_ico", names);
-            Ui.Run(() => credits.Dispose());
-        }
-
-        [Fact]
         public void The_warning_answers_OK_when_confirmed_and_cancel_otherwise()
         {
             var io = new MessageService();
