@@ -19,21 +19,27 @@ namespace Mirevik.Tests
         static void ClickCell(Interface f, int col, string side, string name)
         {
             DataGridView dgv = Ui.Run(() => Ui.Get<DataGridView>(f, "dgv"));
-            int row = name == null ? -1 : Ui.Run(() => dgv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["name"].Value == name && (string)r.Cells["fi"].Value == side).Index);
+            int row = name == null ? -1 : Ui.Run(() => GridRow(f, side, name).Index);
             Rectangle cell = Ui.Run(() => dgv.GetCellDisplayRectangle(col, row, false));
             Ui.Call(dgv, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
             Ui.Run(() => { });
         }
 
+        /// <summary>The grid row of file name on side L or R (on the UI thread).</summary>
+        static DataGridViewRow GridRow(Interface f, string side, string name)
+        {
+            return Ui.Get<DataGridView>(f, "dgv").Rows.Cast<DataGridViewRow>()
+                .Single(r => (string)r.Cells["name"].Value == name && (string)r.Cells["fi"].Value == side);
+        }
+
         static Color Colour(Interface f, string side, string name)
         {
-            return Ui.Run(() => Ui.Get<DataGridView>(f, "dgv").Rows.Cast<DataGridViewRow>()
-                .Single(r => (string)r.Cells["name"].Value == name && (string)r.Cells["fi"].Value == side).DefaultCellStyle.BackColor);
+            return Ui.Run(() => GridRow(f, side, name).DefaultCellStyle.BackColor);
         }
 
         static bool Enabled(Interface f, string side, string name)
         {
-            return Ui.Get<DataTable>(f, "Talvilix").AsEnumerable().Single(r => r.Field<string>("name") == name && r.Field<string>("fi") == side).Field<bool>("enabled");
+            return Ui.Row(Ui.Get<DataTable>(f, "Talvilix"), side, name).Field<bool>("enabled");
         }
 
         static void WaitFor(string file)

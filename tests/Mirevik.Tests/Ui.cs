@@ -150,10 +150,16 @@ namespace Mirevik.Tests
             return Get<DataTable>(f, "Talvilix");
         }
 
+        /// <summary>The row of file name on side L or R.</summary>
+        public static DataRow Row(DataTable t, string side, string name)
+        {
+            return t.AsEnumerable().Single(r => r.Field<string>("name") == name && r.Field<string>("fi") == side);
+        }
+
         /// <summary>The type of the row of file name on side L or R.</summary>
         public static string Type(DataTable t, string side, string name)
         {
-            return t.AsEnumerable().Single(r => r.Field<string>("name") == name && r.Field<string>("fi") == side).Field<string>("type");
+            return Row(t, side, name).Field<string>("type");
         }
     }
 
