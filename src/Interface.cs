@@ -125,6 +125,11 @@ namespace Mirevik
                 dtleft = new DataTable();
                 dtright = new DataTable();
 
+                // Neither scan has started yet: the states left by the last compare must not
+                // start collapse.
+                Lstate = null;
+                Rstate = null;
+
                 // on peut appeller ici les deux dossiers en asynchrone
                 deleg.BeginInvoke(Lp, "left", null, null);
                 deleg.BeginInvoke(Rp, "right", null, null);

@@ -88,16 +88,21 @@ namespace Mirevik.Tests
         }
 
         [Fact]
-        public void Equal_trees_are_reported_synced()
+        public void Equal_trees_are_reported_synced_on_each_compare()
         {
             using (var t = new Tree())
             {
                 t.File("L", "sub/a.txt", "a", old);
                 t.File("R", "sub/a.txt", "a", old);
+                // The right scan lists many empty folders, so the left one ends before it starts.
+                for (int i = 0; i < 10000; i++) Directory.CreateDirectory(Path.Combine(t.R, "empty", i.ToString()));
                 Interface f = Ui.Open(t.L, t.R);
 
-                Assert.Equal(0, Ui.Compare(f).Rows.Count);
-                Assert.Equal("both folders are already perfectly synced", Ui.Run(() => Ui.Get<Label>(f, "info").Text));
+                for (int compare = 0; compare < 2; compare++)
+                {
+                    Assert.Equal(0, Ui.Compare(f).Rows.Count);
+                    Assert.Equal("both folders are already perfectly synced", Ui.Run(() => Ui.Get<Label>(f, "info").Text));
+                }
                 Ui.Close(f);
             }
         }
