@@ -147,7 +147,14 @@ namespace Mirevik
             
             foreach (string d in Directory.GetDirectories(path))
             {
-                i += getfilesnb(d);
+                // A subfolder that cannot be listed counts no file; getinfosfull reports it.
+                try
+                {
+                    i += getfilesnb(d);
+                }
+                catch (Exception)
+                {
+                }
             }
             foreach (string f in Directory.GetFiles(path))
             {
@@ -191,8 +198,15 @@ namespace Mirevik
             foreach (string d in Directory.GetDirectories(path))
             {
                 // The rows from subfolders are merged upward, so the top call returns the whole
-                // tree.
-                dt.Merge(getinfosfull(d, initpath, who, checkdate, checksize));
+                // tree. A subfolder that cannot be listed is reported as an error and left out.
+                try
+                {
+                    dt.Merge(getinfosfull(d, initpath, who, checkdate, checksize));
+                }
+                catch (Exception err)
+                {
+                    es.ReportError(who + "@" + d, err.Message, 0);
+                }
             }
 
             // fichiers, on crée un id pour chaque fichier, clé primaire, comme ça on gère les deux dossiers en parallèle
@@ -798,21 +812,25 @@ namespace Mirevik
             // threads through revt.
             if (what == ProgressReporter.ProgressKind.start)
             {
-                // A start for any key other than left or right resets the errors table, the icons
-                // and the progress bar. A start for left or right only adds its file count to the
-                // current maximum.
+                // A start for any key other than left or right resets the icons and the progress
+                // bar, and the errors table unless it is the collapse or grid step of a compare,
+                // whose scan errors stay listed. A start for left or right only adds its file count
+                // to the current maximum.
                 if (who != "left" && who != "right")
                 {
                     state = "processing";
 
-                    errors = new DataTable();
-                    errpng.Visible = false;
-                    errlbl.Visible = false;
+                    if (who != "collapse" && who != "ddgv")
+                    {
+                        errors = new DataTable();
+                        errpng.Visible = false;
+                        errlbl.Visible = false;
 
-                    errors.Columns.Add("i", typeof(Bitmap));
-                    errors.Columns.Add("folder");
-                    errors.Columns.Add("name");
-                    errors.Columns.Add("errors");
+                        errors.Columns.Add("i", typeof(Bitmap));
+                        errors.Columns.Add("folder");
+                        errors.Columns.Add("name");
+                        errors.Columns.Add("errors");
+                    }
 
                     // on change les images
                     errpng.Image = Mirevik.Properties.Resources.error_32;

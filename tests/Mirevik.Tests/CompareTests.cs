@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -104,6 +105,31 @@ namespace Mirevik.Tests
                     Assert.Equal("both folders are already perfectly synced", Ui.Run(() => Ui.Get<Label>(f, "info").Text));
                 }
                 Ui.Close(f);
+            }
+        }
+
+        [Fact]
+        public void A_subfolder_that_cannot_be_listed_is_reported_and_the_compare_still_ends()
+        {
+            using (var t = new Tree())
+            {
+                t.File("L", "onlyleft.txt", "a", old);
+                // The innermost folder lies past the system's path length limit: it cannot be listed.
+                string deep = t.L + string.Concat(Enumerable.Repeat("/" + new string('d', 200), 21));
+                Process.Start("mkdir", "-p " + deep).WaitForExit();
+                try
+                {
+                    Interface f = Ui.Open(t.L, t.R);
+
+                    Assert.Equal("missing right", Ui.Type(Ui.Compare(f), "L", "onlyleft.txt"));
+                    Assert.Equal("1 errors", Ui.Run(() => Ui.Get<Label>(f, "errlbl").Text));
+                    Assert.Equal("left", Assert.Single(Ui.Get<DataTable>(f, "errors").AsEnumerable()).Field<string>("folder"));
+                    Ui.Close(f);
+                }
+                finally
+                {
+                    Process.Start("rm", "-rf " + t.Root).WaitForExit();
+                }
             }
         }
 
