@@ -645,8 +645,8 @@ namespace Mirevik
             fixdates_d repd = new fixdates_d(fixdates);
 
             // on stocke la date sous la forme de l'heure courante, minutes et secondes à zéro
-            string now = DateTime.Now.ToString();
-            now = now.Substring(0,now.Length-5) + "00:00";
+            DateTime hour = DateTime.Now;
+            string now = hour.Date.AddHours(hour.Hour).ToString();
 
             // start is called a second time, now with the real count, so the bar maximum matches
             // the rows to fix.

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -251,8 +252,17 @@ namespace Mirevik.Tests
                     Ui.Answer(() => Ui.Click(f, "fixdates_Click"), ok: false));
                 Assert.Equal(recent, File.GetLastWriteTime(left));
 
+                // A culture whose times end with an AM/PM marker.
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-US");
                 DateTime now = DateTime.Now;
-                Ui.RunJob(f, "fixdates", () => Ui.Answer(() => Ui.Click(f, "fixdates_Click")));
+                try
+                {
+                    Ui.RunJob(f, "fixdates", () => Ui.Answer(() => Ui.Click(f, "fixdates_Click")));
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                }
 
                 DateTime hour = new DateTime(now.Year, now.Month, now.Day, now.Hour, 0, 0);
                 Assert.Equal(hour, File.GetLastWriteTime(left));
