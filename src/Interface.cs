@@ -1160,7 +1160,7 @@ namespace Mirevik
                 this.dgv.Columns["fi"].Width = 20;
 
                 // mon format de date (même si on s'en fout à mort tant qu'elle sont identiques)
-                this.dgv.Columns["date"].DefaultCellStyle.Format = "dd/MM/yyyy hh:mm:ss";
+                this.dgv.Columns["date"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
 
                 this.dgv.Columns["date"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 this.dgv.Columns["size"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
