@@ -21,14 +21,14 @@ namespace Mirevik
         DataTable dtleft;
         DataTable dtright;
         DataTable Talvilix;
-        DataView Oovv;
+        DataView view;
 
         // utilities
         MessageService io;
         ProgressReporter es;
 
         // dispatcher om j'oubl tjs son nom
-        Dispatcher Oooo;
+        Dispatcher dispatcher;
 
         // delegate de màj
         ProgressDelegate md;
@@ -66,7 +66,7 @@ namespace Mirevik
             es = new ProgressReporter();
             es.Progress += new EventHandler<ProgressReporter.ProgressEventArgs>(revt);
 
-            Oooo = Dispatcher.CurrentDispatcher;
+            dispatcher = Dispatcher.CurrentDispatcher;
 
             // création des tooltips
             tp = new ToolTip();
@@ -798,10 +798,10 @@ namespace Mirevik
         // ouverture de l'explorateur de windows150%
         private void ofol(string path, string folder)
         {
-            Process roux = new Process();
-            roux.StartInfo.FileName = "explorer.exe";
-            roux.StartInfo.Arguments = folder + path;
-            roux.Start();
+            Process explorer = new Process();
+            explorer.StartInfo.FileName = "explorer.exe";
+            explorer.StartInfo.Arguments = folder + path;
+            explorer.Start();
         }
         #region messages
 
@@ -1136,12 +1136,12 @@ namespace Mirevik
             if (Talvilix !=null)
             {
                 // on passe par une vue qui permettra de trier les grister
-                this.Oovv = Talvilix.DefaultView;
+                this.view = Talvilix.DefaultView;
                 // Sorting by name and path puts the left and right rows of the same file next to
                 // each other.
-                Oovv.Sort = "name ASC, path ASC, type ASC";
+                view.Sort = "name ASC, path ASC, type ASC";
 
-                this.dgv.DataSource = Oovv;
+                this.dgv.DataSource = view;
                 this.dgv.Font = new Font("Calibri", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
                 // on cache ces colonnes
@@ -1255,13 +1255,13 @@ namespace Mirevik
             {
                 try
                 {
-                    var puff = (string[])e.Data.GetData(DataFormats.FileDrop);
+                    var dropped = (string[])e.Data.GetData(DataFormats.FileDrop);
                     // Only the first dropped item is used.
-                    string tTCask = puff[0];
-                    if (System.IO.Directory.Exists(tTCask))
+                    string folder = dropped[0];
+                    if (System.IO.Directory.Exists(folder))
                     {
-                        pathL.Text = tTCask;
-                        Lp = tTCask;
+                        pathL.Text = folder;
+                        Lp = folder;
                     }
                     else
                     {
@@ -1319,12 +1319,12 @@ namespace Mirevik
             {
                 try
                 {
-                    var puff = (string[])e.Data.GetData(DataFormats.FileDrop);
-                    string tTCask = puff[0];
-                    if (System.IO.Directory.Exists(tTCask))
+                    var dropped = (string[])e.Data.GetData(DataFormats.FileDrop);
+                    string folder = dropped[0];
+                    if (System.IO.Directory.Exists(folder))
                     {
-                        pathR.Text = tTCask;
-                        Rp = tTCask;
+                        pathR.Text = folder;
+                        Rp = folder;
                     }
                     else
                     {
