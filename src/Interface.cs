@@ -327,10 +327,10 @@ namespace Mirevik
             result.Columns.Add("type");
             result.Columns.Add("enabled",typeof(Boolean));
 
-            getdiff_d getdiffleftdelegate = new getdiff_d(getdiff);
+            getdiff_d getdiffdelegate = new getdiff_d(getdiff);
             // on lance le bousin en asynchrone ici
-            IAsyncResult iftl = getdiffleftdelegate.BeginInvoke(left, right,"missing right",Lp, null, null);
-            IAsyncResult iftr = getdiffleftdelegate.BeginInvoke(right, left, "missing left",Rp, null, null);
+            IAsyncResult iftl = getdiffdelegate.BeginInvoke(left, right,"missing right",Lp, null, null);
+            IAsyncResult iftr = getdiffdelegate.BeginInvoke(right, left, "missing left",Rp, null, null);
 
             // on attend avec ça
             var tasksA = new[] { iftl.AsyncWaitHandle, iftr.AsyncWaitHandle };
@@ -338,13 +338,13 @@ namespace Mirevik
             // not yet produced.
             WaitHandle.WaitAll(tasksA);
 
-            DataTable ltmp = getdiffleftdelegate.EndInvoke(iftl);
+            DataTable ltmp = getdiffdelegate.EndInvoke(iftl);
             if (ltmp!=null)
             {
                 result.Merge(ltmp);
             }
 
-            DataTable rtmp = getdiffleftdelegate.EndInvoke(iftr);
+            DataTable rtmp = getdiffdelegate.EndInvoke(iftr);
             if (rtmp!=null)
             {
                 result.Merge(rtmp);
