@@ -767,7 +767,7 @@ namespace Mirevik
             {
                 // on le reposte comme un grand homme
                 torem["enabled"] = true;
-                torem["dis"] = (Bitmap)Mirevik.Properties.Resources.disableP_16;
+                torem["dis"] = Mirevik.Properties.Resources.disableP_16;
                 // et on enfonce le clou si il est pas type missing (in both folders)
                 if (torem["type"].ToString().StartsWith("missing") == false)
                 {
@@ -775,14 +775,14 @@ namespace Mirevik
                     if ((bool)to["enabled"])
                     {
                         to["enabled"] = false;
-                        to["dis"] = (Bitmap)Mirevik.Properties.Resources.Addp_16;
+                        to["dis"] = Mirevik.Properties.Resources.Addp_16;
                     }
                 }
             }
             else
             {
                 torem["enabled"] = false;
-                torem["dis"] = (Bitmap)Mirevik.Properties.Resources.Addp_16;
+                torem["dis"] = Mirevik.Properties.Resources.Addp_16;
             }
             // et on met à jour la vue de Talvilix
             Talvilix.AcceptChanges();
