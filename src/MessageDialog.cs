@@ -125,7 +125,7 @@ namespace Mirevik
                 answer = inputbox.Text;
                 Close();
             }
-            else if (e.KeyChar == 27)
+            else if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }
@@ -142,7 +142,7 @@ namespace Mirevik
                 answer = inputbox.Text;
                 Close();
             }
-            else if (e.KeyChar == 27)
+            else if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }
