@@ -35,10 +35,10 @@ namespace Mirevik
         /// An unrecognised mode keeps only the defaults: no title or icon change, and Button2 stays
         /// hidden.
         /// </summary>
-        private string ShowWithMode(string Mode, string text)
+        private string ShowWithMode(string mode, string text)
         {
             Content.Text = text;
-            DoIt(Mode);
+            DoIt(mode);
             return answer;
         }
 
