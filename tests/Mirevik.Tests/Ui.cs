@@ -49,11 +49,16 @@ namespace Mirevik.Tests
             IAsyncResult called = loop.BeginInvoke(f);
             if (!called.AsyncWaitHandle.WaitOne(wait))
             {
-                Func<string> close = () => string.Join(", ", Application.OpenForms.OfType<MessageDialog>().ToList()
-                    .Select(d => { string text = Get<Label>(d, "Content").Text; d.Close(); return text; }));
-                throw new TimeoutException("the UI thread did not return; dialogs open: " + (string)loop.Invoke(close));
+                throw new TimeoutException("the UI thread did not return; dialogs open: " + (string)loop.Invoke(new Func<string>(CloseDialogs)));
             }
             return (T)loop.EndInvoke(called);
+        }
+
+        /// <summary>Closes the open message dialogs (on the UI thread) and returns their texts.</summary>
+        public static string CloseDialogs()
+        {
+            return string.Join(", ", Application.OpenForms.OfType<MessageDialog>().ToList()
+                .Select(d => { string text = Get<Label>(d, "Content").Text; d.Close(); return text; }));
         }
 
         public static void Run(Action a) { Run(() => { a(); return 0; }); }
