@@ -694,12 +694,12 @@ namespace Mirevik
             File.Delete(folder + path + "\\" + name);
 
             DataRow torem = (from i in Talvilix.AsEnumerable() where i.Field<string>("name") == name && i.Field<string>("path") == path && i.Field<string>("folder") == folder select i).First<DataRow>();
+            var to = (from i in Talvilix.AsEnumerable() where i.Field<string>("name") == name && i.Field<string>("path") == path && i.Field<string>("folder") != folder select i).FirstOrDefault<DataRow>();
             // When the counterpart exists, deleting this side makes the other row a "missing"
             // entry for the opposite folder. That row is re-enabled so a later repair copies it
             // back.
-            if (torem["type"].ToString().StartsWith("missing") == false) 
+            if (torem["type"].ToString().StartsWith("missing") == false && to != null) 
             {
-                var to = (from i in Talvilix.AsEnumerable() where i.Field<string>("name") == name && i.Field<string>("path") == path && i.Field<string>("folder") != folder select i).First<DataRow>();
                 to["enabled"] = true;
                 if (folder == Rp)
                 {
@@ -744,8 +744,8 @@ namespace Mirevik
                 // on vire la ligne pour pas recréer un missing
                 if (torem["type"].ToString().StartsWith("missing") == false)
                 {
-                    var to = (from i in Talvilix.AsEnumerable() where i.Field<string>("name") == name && i.Field<string>("path") == path && i.Field<string>("folder") != folder select i).First<DataRow>();
-                    to.Delete();
+                    var to = (from i in Talvilix.AsEnumerable() where i.Field<string>("name") == name && i.Field<string>("path") == path && i.Field<string>("folder") != folder select i).FirstOrDefault<DataRow>();
+                    if (to != null) to.Delete();
                 }
                 torem.Delete();
                 Talvilix.AcceptChanges();
@@ -771,8 +771,8 @@ namespace Mirevik
                 // et on enfonce le clou si il est pas type missing (in both folders)
                 if (torem["type"].ToString().StartsWith("missing") == false)
                 {
-                    var to = (from i in Talvilix.AsEnumerable() where i.Field<string>("name") == name && i.Field<string>("path") == path && i.Field<string>("folder") != folder select i).First<DataRow>();
-                    if ((bool)to["enabled"])
+                    var to = (from i in Talvilix.AsEnumerable() where i.Field<string>("name") == name && i.Field<string>("path") == path && i.Field<string>("folder") != folder select i).FirstOrDefault<DataRow>();
+                    if (to != null && (bool)to["enabled"])
                     {
                         to["enabled"] = false;
                         to["dis"] = Mirevik.Properties.Resources.Addp_16;

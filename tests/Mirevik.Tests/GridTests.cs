@@ -115,6 +115,40 @@ namespace Mirevik.Tests
         }
 
         [Fact]
+        public void In_mode_one_the_row_buttons_act_on_rows_that_have_no_counterpart()
+        {
+            using (var t = new Tree())
+            {
+                t.File("L", "a.txt", "a", old);
+                t.File("L", "sub/c.txt", "cccc", old);
+                string copied = t.File("R", "sub/c.txt", "cc", old);
+                t.File("L", "d.txt", "same", recent);
+                t.File("R", "d.txt", "same", old);
+                string deleted = t.File("R", "r.txt", "r", old);
+                Interface f = Ui.Open(t.L, t.R);
+                Ui.Click(f, "syncmode_Click");
+                Ui.Compare(f);
+
+                ClickCell(f, 2, "R", "r.txt");
+                Assert.Equal("", Ui.Run(Ui.CloseDialogs));
+                Assert.False(File.Exists(deleted));
+
+                ClickCell(f, 1, "L", "c.txt");
+                Assert.Equal("", Ui.Run(Ui.CloseDialogs));
+                Assert.Equal("cccc", File.ReadAllText(copied));
+
+                ClickCell(f, 0, "L", "d.txt");
+                ClickCell(f, 0, "L", "d.txt");
+                Assert.Equal("", Ui.Run(Ui.CloseDialogs));
+                Assert.True(Enabled(f, "L", "d.txt"));
+
+                Assert.Equal(new[] { "a.txt", "d.txt" }, Ui.Get<DataTable>(f, "Talvilix").AsEnumerable().Select(r => r.Field<string>("name")).OrderBy(n => n));
+                Assert.Equal(2, Ui.Run(() => Ui.Get<DataGridView>(f, "dgv").Rows.Count));
+                Ui.Close(f);
+            }
+        }
+
+        [Fact]
         public void Column_3_opens_the_files_folder_with_explorer_and_column_4_starts_the_file()
         {
             using (var t = new Tree())
